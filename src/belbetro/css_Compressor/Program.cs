@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace css_Compressor
+{
+    /// <summary>
+    /// 程序
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// 程序入口
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());            
+        }
+    }
+}
