@@ -83,7 +83,7 @@ namespace css_Compressor
         private void radioFromFile_CheckedChanged(object sender, EventArgs e)
         {
             panelFile.Visible = true;
-            rich = new RichTextBox();
+            rich = rich ?? new RichTextBox();
             rich.Size = new Size(496, 205);
             rich.Location = new Point(12, 107);
             this.Controls.Add(rich);
