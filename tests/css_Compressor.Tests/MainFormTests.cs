@@ -125,6 +125,15 @@ namespace css_Compressor.Tests
             Assert.Equal((byte)'a', File.ReadAllBytes(a)[0]);
             Assert.Equal("b{c:d}", File.ReadAllText(b));
             Assert.Empty(Directory.GetDirectories(dir));
+
+            // 读不到的文件不写回，其余勾选的文件照常解压
+            Write("a.css", "a{b:c;d:e}");
+            ChooseFolder(false);
+            ListView list = Get<ListView>("listViewFiles");
+            File.Delete(list.Items[0].SubItems[1].Text);
+            Call("btnCompress_Click", true, null, EventArgs.Empty);
+            Assert.False(File.Exists(list.Items[0].SubItems[1].Text));
+            Assert.EndsWith("}" + nl, File.ReadAllText(list.Items[1].SubItems[1].Text));
         }
 
         [Fact]

@@ -118,6 +118,7 @@ namespace css_Compressor
                     catch (Exception err)
                     {
                         MessageBox.Show(err.Message,MainForm.ApplicationName);
+                        return;
                     }
                 }
                 else
@@ -147,6 +148,7 @@ namespace css_Compressor
             catch (Exception err)
             {
                 MessageBox.Show(err.Message);
+                return;
             }
             ARongCode.IO.File.WriteToFile(fileName, contents);
         }
