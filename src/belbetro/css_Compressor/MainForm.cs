@@ -126,7 +126,7 @@ namespace css_Compressor
                     rich.Text = SelectUnCompressStyle(rich.Text);
                 }
 
-                DialogResult res = MessageBox.Show("解压成功！", MainForm.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("解压成功！", MainForm.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
 
@@ -177,8 +177,7 @@ namespace css_Compressor
         /// <param name="contents"></param>
         private String StyleHorizontal(String contents)
         {
-            String str = BaseLib.StyleHorizontal(contents);
-            return str;
+            return BaseLib.StyleHorizontal(contents);
         }
 
         /// <summary>
@@ -187,8 +186,7 @@ namespace css_Compressor
         /// <param name="contents"></param>
         private String StyleVertical(String contents)
         {
-            String str = BaseLib.StyleVertical(contents);
-            return str;
+            return BaseLib.StyleVertical(contents);
         }
 
         /// <summary>
