@@ -152,7 +152,7 @@ namespace css_Compressor
             this.chbUnSelect.TabIndex = 13;
             this.chbUnSelect.Text = "反选";
             this.chbUnSelect.UseVisualStyleBackColor = true;
-            this.chbUnSelect.CheckedChanged += new System.EventHandler(this.chbUnSelect_CheckedChanged_1);
+            this.chbUnSelect.CheckedChanged += new System.EventHandler(this.chbUnSelect_CheckedChanged);
             // 
             // chbSelectAll
             // 
@@ -163,7 +163,7 @@ namespace css_Compressor
             this.chbSelectAll.TabIndex = 12;
             this.chbSelectAll.Text = "全选";
             this.chbSelectAll.UseVisualStyleBackColor = true;
-            this.chbSelectAll.CheckedChanged += new System.EventHandler(this.chbSelectAll_CheckedChanged_1);
+            this.chbSelectAll.CheckedChanged += new System.EventHandler(this.chbSelectAll_CheckedChanged);
             // 
             // listViewFiles
             // 

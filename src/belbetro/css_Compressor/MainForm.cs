@@ -194,7 +194,7 @@ namespace css_Compressor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void chbUnSelect_CheckedChanged_1(object sender, EventArgs e)
+        private void chbUnSelect_CheckedChanged(object sender, EventArgs e)
         {
             FListView.UnSelect(listViewFiles);
         }
@@ -204,7 +204,7 @@ namespace css_Compressor
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void chbSelectAll_CheckedChanged_1(object sender, EventArgs e)
+        private void chbSelectAll_CheckedChanged(object sender, EventArgs e)
         {
             SelectAll();
         }
