@@ -44,12 +44,12 @@ namespace css_Compressor
             this.listViewFiles = new System.Windows.Forms.ListView();
             this.btnCompress = new System.Windows.Forms.Button();
             this.lblBugs = new System.Windows.Forms.Label();
-            this.panel1 = new System.Windows.Forms.Panel();
+            this.panelStyle = new System.Windows.Forms.Panel();
             this.radioVertical = new System.Windows.Forms.RadioButton();
             this.radioHorizontal = new System.Windows.Forms.RadioButton();
             this.lblStyle = new System.Windows.Forms.Label();
             this.panelFile.SuspendLayout();
-            this.panel1.SuspendLayout();
+            this.panelStyle.SuspendLayout();
             this.SuspendLayout();
             // 
             // lblPath
@@ -197,15 +197,15 @@ namespace css_Compressor
             this.lblBugs.TabIndex = 16;
             this.lblBugs.Text = "Bug请发送bugs@mail.example，谢谢。";
             // 
-            // panel1
+            // panelStyle
             // 
-            this.panel1.Controls.Add(this.radioVertical);
-            this.panel1.Controls.Add(this.radioHorizontal);
-            this.panel1.Controls.Add(this.lblStyle);
-            this.panel1.Location = new System.Drawing.Point(199, 44);
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(306, 27);
-            this.panel1.TabIndex = 17;
+            this.panelStyle.Controls.Add(this.radioVertical);
+            this.panelStyle.Controls.Add(this.radioHorizontal);
+            this.panelStyle.Controls.Add(this.lblStyle);
+            this.panelStyle.Location = new System.Drawing.Point(199, 44);
+            this.panelStyle.Name = "panelStyle";
+            this.panelStyle.Size = new System.Drawing.Size(306, 27);
+            this.panelStyle.TabIndex = 17;
             // 
             // radioVertical
             // 
@@ -243,7 +243,7 @@ namespace css_Compressor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(520, 336);
-            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.panelStyle);
             this.Controls.Add(this.lblBugs);
             this.Controls.Add(this.btnCompress);
             this.Controls.Add(this.panelFile);
@@ -263,8 +263,8 @@ namespace css_Compressor
             this.Load += new System.EventHandler(this.Main_Load);
             this.panelFile.ResumeLayout(false);
             this.panelFile.PerformLayout();
-            this.panel1.ResumeLayout(false);
-            this.panel1.PerformLayout();
+            this.panelStyle.ResumeLayout(false);
+            this.panelStyle.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -286,7 +286,7 @@ namespace css_Compressor
         private System.Windows.Forms.ListView listViewFiles;
         private System.Windows.Forms.Button btnCompress;
         private System.Windows.Forms.Label lblBugs;
-        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panelStyle;
         private System.Windows.Forms.RadioButton radioVertical;
         private System.Windows.Forms.RadioButton radioHorizontal;
         private System.Windows.Forms.Label lblStyle;
